@@ -11,7 +11,7 @@ using System.Data.Linq.Mapping;
 
 
 using Microsoft.Office.Interop.Excel;
-using MigraDoc.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel;
 
 using Excel = Microsoft.Office.Interop.Excel;
 using DeclarationChecker.Properties;

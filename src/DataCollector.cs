@@ -1,5 +1,3 @@
-using DeclarationChecker.IO;
-
 namespace DeclarationChecker
 {
     /// <summary>

@@ -21,6 +21,8 @@ namespace DeclarationChecker
         private List<Worksheet> _tables;
         private Worksheet _rules;
         private ProgressView _progressView = new ProgressView();
+        // Number of appendix sheets found by PrepareBook; the title page's count is compared with it.
+        public static int ___pl;
 
         public DeclarationLoader(Workbook book)
         {
@@ -303,6 +305,7 @@ namespace DeclarationChecker
                 else if (IsRules(worksheet))
                     _rules = worksheet;
             }
+            ___pl = _tables.Count;
             var result = true;
 
             if (_title == null)

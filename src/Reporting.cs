@@ -3,8 +3,8 @@ using System.Linq;
 using System.Text;
 using System.IO;
 
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.IO;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.IO;
 
 using System.Windows.Forms;
 
