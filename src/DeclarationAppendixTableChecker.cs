@@ -660,8 +660,8 @@ namespace DeclarationChecker
                 //n1
                 int rest = excel.GetCashedIntValueOfCellWithError(worksheet, rowNumber, DopTable.Rest);
                 _ar.Rest = rest;
-                // Rest, purchase, sale and balance must not be negative. Each negative value is
-                // reported on its own.
+                // Rest, purchase, sale, other outgo and balance must not be negative. Each negative
+                // value is reported on its own.
                 if (rest < 0)
                 {
                     Reporter.Report.AddError(@"Таблица данных - Остаток на начало, строка " + rowNumber);
@@ -689,8 +689,7 @@ namespace DeclarationChecker
                 //n4
                 int _out = excel.GetCashedIntValueOfCellWithError(worksheet, rowNumber, DopTable.Out);
                 _ar.Out = _out;
-                // Other outgo is checked against the lowest int bound, not zero.
-                if (_out < -int.MaxValue)
+                if (_out < 0)
                 {
                     Reporter.Report.AddError(@"Таблица данных - Прочий расход, строка " + rowNumber);
                     errorInString = false;

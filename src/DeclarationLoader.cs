@@ -87,17 +87,15 @@ namespace DeclarationChecker
                     System.Diagnostics.Debug.Print(e.ToString());
                 }
             }));
-            Reporter.Report.Header.AddMessage("Проверка декларации - " + _book.Name);
             try
             {
                 progressThread.IsBackground = true;
                 progressThread.Start();
                 _progressView.BookName = _book.Name;
 
-                // The report is cleared after the header line above was added, so what survives
-                // into the report depends on how Clear treats the header.
                 Reporter.Report.Clear();
                 DataCollector.Clear();
+                Reporter.Report.Header.AddMessage("Проверка декларации - " + _book.Name);
 
                 var bookPrepared = PrepareBook(_book);
                 var nameOfBookSuccess = false;

@@ -464,8 +464,9 @@ namespace DeclarationChecker
 
             
 
-            // Only NewRes is returned, so the callers see only Success or FatalError; Res is
-            // assigned but never returned.
+            // Errors that are not fatal, gathered in Res, give Error.
+            if (!Res && NewRes != CheckStatus.FatalError)
+                return CheckStatus.Error;
             return NewRes;
         }
 
