@@ -220,6 +220,10 @@ namespace DeclarationChecker
                         isPivotTableOK = pivotChecker.WritePivotData(_pivot);
                     }
                 }
+                if (Settings.Default.CheckBalance)
+                {
+                    CheckBalanceResultToReport(DataCollector.Collector.INN, DataCollector.Collector.Month, DataCollector.Collector.Year, Settings.Default.CheckBalanceOnlySuccess);
+                }
                 // A book whose name check failed, or was never reached because the title sheet was
                 // missing, its format check failed, or its data check gave FatalError, always
                 // counts as an error.
@@ -458,9 +462,10 @@ namespace DeclarationChecker
 
                 Reporter.Report.AddMessage($"Проверка ИНН - {inn}");
                 // With onlySucces set, an INN whose previous-month declaration is marked as failed
-                // is skipped. The status is taken from its first previous-month row.
+                // is skipped. The status is taken from its first previous-month row; an INN with no
+                // previous-month row is checked.
                 if (onlySucces) 
-                    if (oldBalance.First().status == false)
+                    if (oldBalance.Any() && oldBalance.First().status == false)
                     {
                         Reporter.Report.AddMessage($"Проверка ИНН - {inn} пропущено, декларация за предшествующий период сдана с ошибкой");
                         continue;
@@ -486,18 +491,13 @@ namespace DeclarationChecker
                         }
                     }
                     // The reverse pass catches previous-month balances that have no matching
-                    // current rest. Mismatches found in both passes are reported twice.
+                    // current rest; mismatches were already reported by the forward pass.
                     foreach (var row in b_e)
                     {
                         var res = r_s.Where(r => r.ean == row.ean);
                         if (res.Count() < 1)
                         {
                             Reporter.Report.AddError($"Остаток по ЕАН - {row.ean} за предыдущий месяц {row._balance}, в текущем 0");
-                            continue;
-                        }
-                        if (res.First()._rest != row._balance)
-                        {
-                            Reporter.Report.AddError($"Остаток по ЕАН - {row.ean} за предыдущий месяц {row._balance}, в текущем {res.First()._rest}");
                         }
                     }
                 }
