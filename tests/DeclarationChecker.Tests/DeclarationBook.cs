@@ -27,24 +27,26 @@ namespace DeclarationChecker.Tests
 		public readonly ISheet Title, Appendix, Pivot;
 		private readonly Dictionary<string, ICellStyle> _styles = new Dictionary<string, ICellStyle>();
 
-		public DeclarationBook()
+		/// <param name="oldTitle">the old title layout, "КПП" in AB15 and its rows moved up</param>
+		public DeclarationBook(bool oldTitle = false)
 		{
 			Title = Book.CreateSheet("Титульный лист");
 			Appendix = Book.CreateSheet("Приложение 1");
 			Pivot = Book.CreateSheet("Сводная декларация");
 
-			Set(Title, "AB15", "ИНН");
-			Digits(Title, 15, INN, "AJ", 3);
-			Digits(Title, 18, "123456789", "AJ", 3);
-			Set(Title, "B36", "ООО \"Ромашка\"");
-			Digits(Title, 39, "1027700000001", "CA", 3);
-			Set(Title, "AD41", "г. Москва, ");
-			Set(Title, "B42", "ул. Ленина, 1");
-			Set(Title, "AV44", "123 01.01.2020 01.01.2030");
-			Set(Title, "J46", "123-45-67");
-			Set(Title, "S29", 1.0);
-			Digits(Title, 29, "03", "BL", 3);
-			Digits(Title, 29, "2024", "CU", 3);
+			int up = oldTitle ? 3 : 0, upName = oldTitle ? 8 : 0, upType = oldTitle ? 7 : 0;
+			Set(Title, "AB15", oldTitle ? "КПП" : "ИНН");
+			Digits(Title, 15 - up, INN, "AJ", 3);
+			Digits(Title, 18 - up, "123456789", "AJ", 3);
+			Set(Title, "B" + (36 - upName), "ООО \"Ромашка\"");
+			Digits(Title, 39 - upName, "1027700000001", "CA", 3);
+			Set(Title, "AD" + (41 - upName), "г. Москва, ");
+			Set(Title, "B" + (42 - upName), "ул. Ленина, 1");
+			Set(Title, "AV" + (44 - upName), "123 01.01.2020 01.01.2030");
+			Set(Title, "J" + (46 - upName), "123-45-67");
+			Set(Title, "S" + (29 - upType), 1.0);
+			Digits(Title, 29 - upType, "03", "BL", 3);
+			Digits(Title, 29 - upType, "2024", "CU", 3);
 			Digits(Title, 51, "001", "AV", 3);
 
 			string[] header = { "G5", "Магазин", "G6", "Магазин", "G7", "г. Москва", "G8", "111-11-11", "G9", "123-1",
