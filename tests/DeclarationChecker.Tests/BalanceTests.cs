@@ -13,6 +13,24 @@ namespace DeclarationChecker.Tests
 		[Fact]
 		public void ReportNamesEachRestThatDiffersFromPreviousBalanceOnce()
 		{
+			var report = Run(false, Declaration(3, true, ("4006381333931", 5, 3)),
+				Declaration(2, true, ("4006381333931", 0, 4), ("4607001234567", 0, 7)));
+			Assert.Single(Regex.Matches(report, "Остаток по ЕАН - 4006381333931 за предыдущий месяц 4, в текущем 5"));
+			Assert.Single(Regex.Matches(report, "Остаток по ЕАН - 4607001234567 за предыдущий месяц 7, в текущем 0"));
+		}
+
+		[Fact]
+		public void OnlySuccessSkipsAfterAFailedMonthAndChecksWithoutOne()
+		{
+			Assert.Contains("Проверка ИНН - " + DeclarationBook.INN + " пропущено, декларация за предшествующий период сдана с ошибкой",
+				Run(true, Declaration(3, true, ("4006381333931", 5, 3)), Declaration(2, false, ("4006381333931", 0, 4))));
+			Assert.Contains("Остаток по ЕАН - 4006381333931 за предыдущий месяц 0, в текущем 5",
+				Run(true, Declaration(3, true, ("4006381333931", 5, 3))));
+		}
+
+		/// <summary>Checks the book with CheckBalance set, the declarations in a new database.</summary>
+		private static string Run(bool onlySuccess, params Declaration[] declarations)
+		{
 			var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".sdf");
 			var schema = AppDomain.CurrentDomain.BaseDirectory;
 			while (!File.Exists(Path.Combine(schema, "src", "Declarations.sql")))
@@ -26,12 +44,12 @@ namespace DeclarationChecker.Tests
 			Settings.Default.declarationInitialCatalog = file;
 			using (var db = new DeclarationsDataContext(DatabaseStd.DeclarationConnectionString()))
 			{
-				db.Declaration.InsertOnSubmit(Declaration(3, ("4006381333931", 5, 3)));
-				db.Declaration.InsertOnSubmit(Declaration(2, ("4006381333931", 0, 4), ("4607001234567", 0, 7)));
+				db.Declaration.InsertAllOnSubmit(declarations);
 				db.SubmitChanges();
 			}
 			var book = new DeclarationBook();
 			Settings.Default.CheckBalance = true;
+			Settings.Default.CheckBalanceOnlySuccess = onlySuccess;
 			try
 			{
 				book.Run();
@@ -39,14 +57,14 @@ namespace DeclarationChecker.Tests
 			finally
 			{
 				Settings.Default.CheckBalance = false;
+				Settings.Default.CheckBalanceOnlySuccess = false;
 			}
-			Assert.Single(Regex.Matches(book.Report, "Остаток по ЕАН - 4006381333931 за предыдущий месяц 4, в текущем 5"));
-			Assert.Single(Regex.Matches(book.Report, "Остаток по ЕАН - 4607001234567 за предыдущий месяц 7, в текущем 0"));
+			return book.Report;
 		}
 
-		private static Declaration Declaration(int month, params (string ean, int rest, int balance)[] rows)
+		private static Declaration Declaration(int month, bool status, params (string ean, int rest, int balance)[] rows)
 		{
-			var declaration = new Declaration { INN = DeclarationBook.INN, Month = month, Year = 2024, Status = true, Type = 1 };
+			var declaration = new Declaration { INN = DeclarationBook.INN, Month = month, Year = 2024, Status = status, Type = 1 };
 			var appendix = new Appendix { AppendixNumber = "123-1" };
 			declaration.Appendix1.Add(appendix);
 			foreach (var row in rows)
