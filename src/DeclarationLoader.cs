@@ -92,8 +92,8 @@ namespace DeclarationChecker
                 progressThread.IsBackground = true;
                 progressThread.Start();
                 // The window's handle is made on the progress thread; the labels below are set once
-                // it exists, so that their updates go through Invoke to that thread.
-                while (!_progressView.IsHandleCreated && progressThread.IsAlive)
+                // it exists there (InvokeRequired), so that their updates go through Invoke to that thread.
+                while (!_progressView.InvokeRequired && progressThread.IsAlive)
                     Thread.Sleep(10);
                 _progressView.BookName = _book.Name;
 

@@ -16,25 +16,27 @@ namespace DeclarationChecker
 			Invoke(new MethodInvoker(() => { Close(); }));
 		}
 
+		private readonly System.Threading.ManualResetEvent _stopped = new System.Threading.ManualResetEvent(false);
+
 		/// <summary>
-		/// Sets IsClose before closing so worker threads stop pushing label updates; the pause
-		/// gives an in-flight update time to finish before the form is disposed.
+		/// Sets IsClose before closing so worker threads stop pushing label updates; an update still
+		/// in flight is no longer waited for (see Invoke).
 		/// </summary>
 		void _Stop_Click(object sender, EventArgs e) {
 			IsClose = true;
-			System.Threading.Thread.Sleep(500);
+			_stopped.Set();
 			Close();
 		}
 
 		/// <summary>
-		/// Runs on the UI thread: marshals when called from a worker, runs directly when already on
-		/// the UI thread.
+		/// Runs on the UI thread: marshals when called from a worker and waits until it has run or
+		/// Stop has been pressed, runs directly when already on the UI thread.
 		/// </summary>
 		void Invoke(MethodInvoker methodToInvoke)
 		{
 			if (this.InvokeRequired)
 			{
-				base.Invoke(methodToInvoke);
+				System.Threading.WaitHandle.WaitAny(new[] { BeginInvoke(methodToInvoke).AsyncWaitHandle, _stopped });
 			}
 			else
 			{

@@ -145,9 +145,10 @@ namespace DeclarationChecker.Tests
 		/// <summary>
 		/// Runs the check as a command bar handler of Funcs sets it going: its two settings, then
 		/// DeclarationLoader on the active workbook of the host. Returns the status; the report is
-		/// left in Report, the opened book in Workbook.
+		/// left in Report, the opened book in Workbook. beforeCheck gets the loader before it starts.
 		/// </summary>
-		public CheckStatus Run(string checkMode = "Check", bool noCheckFormatCells = false, string name = FileName)
+		public CheckStatus Run(string checkMode = "Check", bool noCheckFormatCells = false, string name = FileName,
+			Action<DeclarationLoader> beforeCheck = null)
 		{
 			var application = new Excel.Application();
 			Workbook = application.Workbooks.Open(Save(name));
@@ -156,7 +157,9 @@ namespace DeclarationChecker.Tests
 			Settings.Default.CheckMode = checkMode;
 			try
 			{
-				return new DeclarationLoader(application.ActiveWorkbook).CheckInternal();
+				var loader = new DeclarationLoader(application.ActiveWorkbook);
+				beforeCheck?.Invoke(loader);
+				return loader.CheckInternal();
 			}
 			finally
 			{
