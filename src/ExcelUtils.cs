@@ -142,13 +142,9 @@ namespace DeclarationChecker
             return Convert.ToDouble(result);
         }
 
-        /// <summary>
-        /// This overload calls the variant without the catch, so a bad cell throws here instead of
-        /// being reported.
-        /// </summary>
         public double GetCashedDoubleValueOfCellWithError(Worksheet worksheet, DataCell cell)
         {
-            return GetCashedDoubleValueOfCell(worksheet, cell.Row, cell.Column);
+            return GetCashedDoubleValueOfCellWithError(worksheet, cell.Row, cell.Column);
         }
 
         /// <summary>
@@ -452,12 +448,9 @@ namespace DeclarationChecker
             return Convert.ToDouble(result);
         }
 
-        /// <summary>
-        /// Calls the variant without the catch, so exceptions reach the caller unreported.
-        /// </summary>
         public static double GetDoubleValueOfCellWithError(Worksheet worksheet, DataCell cell)
         {
-            return GetDoubleValueOfCell(worksheet, cell.Row, cell.Column);
+            return GetDoubleValueOfCellWithError(worksheet, cell.Row, cell.Column);
         }
 
         public static DateTime GetDateValueOfCellWithError(Worksheet worksheet, int row, string column)
@@ -524,11 +517,11 @@ namespace DeclarationChecker
         }
 
         /// <summary>
-        /// The check uses the fixed format "0", whatever is passed in as the format argument.
+        /// Checks the cell against the given format and reports errMessage when it differs.
         /// </summary>
         public static bool CheckAndReportFormatOfCell(Worksheet worksheet, int row, string column, string format, string errMessage)
         {
-            if (!CheckFormatOfCell(worksheet, row, column, "0"))
+            if (!CheckFormatOfCell(worksheet, row, column, format))
             {
                 Reporter.Report.AddError(errMessage);
                 return false;

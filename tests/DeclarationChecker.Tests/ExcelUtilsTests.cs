@@ -6,7 +6,7 @@ using Excel = Microsoft.Office.Interop.Excel;
 
 namespace DeclarationChecker.Tests
 {
-	/// <summary>ExcelUtils: cached reads in 25-row blocks, blank and text cells as numbers and dates.</summary>
+	/// <summary>ExcelUtils: cached reads in 25-row blocks, blank and text cells as numbers and dates, format checks.</summary>
 	public class ExcelUtilsTests
 	{
 		private static Excel.Worksheet Open(DeclarationBook book, string sheet) =>
@@ -45,12 +45,25 @@ namespace DeclarationChecker.Tests
 			Assert.Equal(new DateTime(2100, 1, 1), excel.GetCashedDateValueOfCellWithError(worksheet, 1, "D"));
 			Assert.Contains("Ошибка заполнения ячейки - строка 1, колонка D - Ошибочный год", Reporter.Report.GetReport());
 			Assert.Equal(0, excel.GetCashedIntValueOfCellWithError(worksheet, 1, "C"));
+			Assert.Equal(0.0, excel.GetCashedDoubleValueOfCellWithError(worksheet, new DataCell(1, "C")));
 
 			Assert.Equal(new DateTime(2024, 4, 5), ExcelUtils.GetDateValueOfCell(worksheet, 1, "B"));
 			Assert.Equal(DateTime.MinValue, ExcelUtils.GetDateValueOfCell(worksheet, 1, "D"));
 			Assert.Equal(int.MinValue, ExcelUtils.GetIntValueOfCellWithError(worksheet, 1, "C"));
 			Assert.Equal(double.MinValue, ExcelUtils.GetDoubleValueOfCellWithError(worksheet, 1, "C"));
+			Assert.Equal(double.MinValue, ExcelUtils.GetDoubleValueOfCellWithError(worksheet, new DataCell(1, "C")));
 			Assert.Contains("Ошибка заполнения ячейки - строка 1, колонка C", Reporter.Report.GetReport());
+			Reporter.Report.Clear();
+		}
+
+		[Fact]
+		public void FormatCheckComparesWithTheGivenFormatAndReportsADifference()
+		{
+			var worksheet = Open(new DeclarationBook(), "Приложение 1");
+			Reporter.Report.Clear();
+			Assert.True(ExcelUtils.CheckAndReportFormatOfCell(worksheet, DopTitle.ObjectName, "@", "Формат названия"));
+			Assert.False(ExcelUtils.CheckAndReportFormatOfCell(worksheet, DopTitle.ObjectName, "0", "Формат названия"));
+			Assert.Contains("Формат названия", Reporter.Report.GetReport());
 			Reporter.Report.Clear();
 		}
 	}
