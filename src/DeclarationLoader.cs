@@ -254,11 +254,11 @@ namespace DeclarationChecker
                 if (!_progressView.IsClose)
                 {
                     _progressView.CloseView();
-                    if ((status & (CheckStatus.Error | CheckStatus.FatalError)) != CheckStatus.None)
+                    if ((status & CheckStatus.Success) != CheckStatus.Success)
                     {
-                        // A run with no Error or FatalError bit is stored as passed and gains the
-                        // Success bit here, even if the try block left the status at None after an
-                        // early exit.
+                        // Only a run that reached the end of the try block without an error bit
+                        // carries Success; a check that threw leaves the status without it and is
+                        // stored as failed.
                         DataCollector.Collector.Status = false;
                     }
                     else

@@ -171,5 +171,9 @@ namespace DeclarationChecker.Tests
 
 		public Excel.Workbook Workbook;
 		public string Report;
+
+		/// <summary>The log that a check of March 2024 writes beside the opened book today.</summary>
+		public string LogFile => Path.Combine(Path.GetDirectoryName(Workbook.FullName),
+			INN + "_3-2024_" + DateTime.Today.ToString("yyyy_MM_dd") + "_Отчет.log");
 	}
 }

@@ -14,10 +14,8 @@ namespace DeclarationChecker.Tests
 		{
 			var book = new DeclarationBook();
 			Assert.Equal(CheckStatus.Success, book.Run());
-			var log = Path.Combine(Path.GetDirectoryName(book.Workbook.FullName),
-				DeclarationBook.INN + "_3-2024_" + DateTime.Today.ToString("yyyy_MM_dd") + "_Отчет.log");
-			Assert.True(File.Exists(log), book.Report);
-			Assert.Contains("Проверка декларации прошла успешно!", File.ReadAllText(log));
+			Assert.True(File.Exists(book.LogFile), book.Report);
+			Assert.Contains("Проверка декларации прошла успешно!", File.ReadAllText(book.LogFile));
 		}
 
 		[Fact]

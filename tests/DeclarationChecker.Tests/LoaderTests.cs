@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
@@ -7,7 +8,7 @@ using Xunit;
 
 namespace DeclarationChecker.Tests
 {
-	/// <summary>DeclarationLoader: the book's structure, the report's header and the progress window's Stop.</summary>
+	/// <summary>DeclarationLoader: the book's structure, the report's header, a check that throws and the progress window's Stop.</summary>
 	public class LoaderTests
 	{
 		[Fact]
@@ -21,6 +22,17 @@ namespace DeclarationChecker.Tests
 			Assert.Contains("Титульный лист не найден", book.Report);
 			Assert.Contains("Сводная декларация не найдена", book.Report);
 			Assert.Contains("Найдены пустые листы.", book.Report);
+		}
+
+		[Fact]
+		public void CheckThatThrowsIsLoggedAsFailedNotPassed()
+		{
+			var book = new DeclarationBook();
+			book.Set(book.Pivot, "F16", 1e20);
+			Assert.Throws<OverflowException>(() => book.Run());
+			var log = File.ReadAllText(book.LogFile);
+			Assert.Contains("Декларация содержит ошибки!", log);
+			Assert.DoesNotContain("Проверка декларации прошла успешно!", log);
 		}
 
 		[Fact]

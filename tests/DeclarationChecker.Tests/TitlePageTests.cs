@@ -116,8 +116,7 @@ namespace DeclarationChecker.Tests
 			Assert.Equal(CheckStatus.Error, book.Run());
 			Assert.Contains("Титульный лист - ошибка в написании ИНН - Контрольное число не совпадает!", book.Report);
 			Assert.Contains("ИНН взято из наименования файла декларации!", book.Report);
-			Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(book.Workbook.FullName),
-				DeclarationBook.INN + "_3-2024_" + DateTime.Today.ToString("yyyy_MM_dd") + "_Отчет.log")));
+			Assert.True(File.Exists(book.LogFile));
 		}
 	}
 }
