@@ -37,10 +37,10 @@ namespace DeclarationChecker
                 err = "Номер департамента должен состоять из 13 цифр!";
                 return false;
             }
-            // char.IsDigit accepts any Unicode decimal digit, not only 0-9.
+            // Only 0-9 count as digits.
             foreach (char c in ean)
             {
-                if(!char.IsDigit(c))
+                if(c < '0' || c > '9')
                 {
                     err = "Номер департамента должен состоять только из цифр!";
                     return false;

@@ -50,7 +50,7 @@ namespace DeclarationChecker
             // Цифровые?
             foreach (Char c in ean)
             {
-                if (!Char.IsDigit(c))
+                if (c < '0' || c > '9')
                 {
                     err = "EAN должен состоять только из цифр!";
                     return false;

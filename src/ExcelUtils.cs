@@ -536,14 +536,13 @@ namespace DeclarationChecker
         }
 
         /// <summary>
-        /// An empty string returns true. Char.IsDigit also accepts non-ASCII Unicode digits, and a
-        /// null string throws.
+        /// An empty string returns true. Only 0-9 count as digits, and a null string throws.
         /// </summary>
         public static bool CheckStringIsDigit(string text)
         {
             foreach (char dt in text)
             {
-                if (!Char.IsDigit(dt)) return false;
+                if (dt < '0' || dt > '9') return false;
             }
             return true;
         }

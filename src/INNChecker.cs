@@ -40,7 +40,7 @@ namespace DeclarationChecker
 
             foreach (char innChar in inn)
             {
-                if (!Char.IsDigit(innChar))
+                if (innChar < '0' || innChar > '9')
                 {
                     err = "ИНН должен состоять только из цифр!";
                     return false;
@@ -125,7 +125,7 @@ namespace DeclarationChecker
 
             foreach (char innChar in inn)
             {
-                if (!Char.IsDigit(innChar))
+                if (innChar < '0' || innChar > '9')
                 {
                     err = "ИНН должен состоять только из цифр!";
                     return false;
