@@ -54,17 +54,20 @@ namespace DeclarationChecker
                 // First() throws InvalidOperationException when no licence is found for the INN.
                 // This happens before the insert, so nothing is saved in that case.
                 n.License = license.First().Number;
+                // The templates and the licence start date are read before the row is saved: a
+                // missing file or a licence without a start date (DateFrom.Value throws) would
+                // otherwise leave a row without text, which a later call takes as a duplicate.
+                string LETTER = GetLetterTemplateErr();
+                string NOTICE = GetNoticeTemplateErr();
+                DateTime licenseDateFrom = license.First().DateFrom.Value;
 
                 using (DeclarationsDataContext db = new DeclarationsDataContext(DatabaseStd.DeclarationConnectionString()))
                 {
-                    // Saved before the templates are filled in, so a failure further down leaves a
-                    // row without text. A later call will then treat that row as a duplicate.
+                    // Saved before the templates are filled in, so that the number below is the
+                    // saved row's ID.
                     db.Notice.InsertOnSubmit(n);
                     db.SubmitChanges();
                 }
-
-                string LETTER = GetLetterTemplateErr();
-                string NOTICE = GetNoticeTemplateErr();
 
                 NOTICE = NOTICE.Replace("#ТЧисло#", n.Date.ToString("dd"));
                 // "MMMM" uses the current culture's month name, so the wording depends on the
@@ -78,9 +81,7 @@ namespace DeclarationChecker
                 NOTICE = NOTICE.Replace("#ПрАдресс#", license.First().SubjAddress);
                 NOTICE = NOTICE.Replace("#ПрИНН#", n.INN);
                 NOTICE = NOTICE.Replace("#ЛицНом#", n.License);
-                // DateFrom.Value throws when the licence has no start date. By this point the row
-                // has already been inserted, and it keeps no Text or Letter.
-                NOTICE = NOTICE.Replace("#ЛицДатаНач#", license.First().DateFrom.Value.ToString("dd MM yyyy").ToLower());
+                NOTICE = NOTICE.Replace("#ЛицДатаНач#", licenseDateFrom.ToString("dd MM yyyy").ToLower());
                 // The period is built as the first day of the reporting month. A month outside
                 // 1–12, or an invalid year, throws ArgumentOutOfRangeException after the row has
                 // been inserted.
@@ -98,7 +99,7 @@ namespace DeclarationChecker
                 LETTER = LETTER.Replace("#ПрАдресс#", license.First().SubjAddress);
                 LETTER = LETTER.Replace("#ПрИНН#", n.INN);
                 LETTER = LETTER.Replace("#ЛицНом#", n.License);
-                LETTER = LETTER.Replace("#ЛицДатаНач#", license.First().DateFrom.Value.ToString("dd MM yyyy").ToLower());
+                LETTER = LETTER.Replace("#ЛицДатаНач#", licenseDateFrom.ToString("dd MM yyyy").ToLower());
                 LETTER = LETTER.Replace("#ПериодМесяц#", new DateTime(year, month, 1).ToString("MMMM").ToLower());
                 LETTER = LETTER.Replace("#ПериодГод#", new DateTime(year, month, 1).ToString("yyyy"));
                 LETTER = LETTER.Replace("#Номер#", n.ID > -1 ? n.ID.ToString() : "");
@@ -160,15 +161,15 @@ namespace DeclarationChecker
                 n.ID = -1;
                 n.IsDone = false;
                 n.License = license.First().Number;
+                string LETTER = GetLetterTemplateNoDecl();
+                string NOTICE = GetNoticeTemplateNoDecl();
+                DateTime licenseDateFrom = license.First().DateFrom.Value;
 
                 using (DeclarationsDataContext db = new DeclarationsDataContext(DatabaseStd.DeclarationConnectionString()))
                 {
                     db.Notice.InsertOnSubmit(n);
                     db.SubmitChanges();
                 }
-
-                string LETTER = GetLetterTemplateNoDecl();
-                string NOTICE = GetNoticeTemplateNoDecl();
 
                 NOTICE = NOTICE.Replace("#ТЧисло#", n.Date.ToString("dd"));
                 NOTICE = NOTICE.Replace("#ТМесяц#", n.Date.ToString("MMMM").ToLower());
@@ -178,7 +179,7 @@ namespace DeclarationChecker
                 NOTICE = NOTICE.Replace("#ПрАдресс#", license.First().SubjAddress);
                 NOTICE = NOTICE.Replace("#ПрИНН#", n.INN);
                 NOTICE = NOTICE.Replace("#ЛицНом#", n.License);
-                NOTICE = NOTICE.Replace("#ЛицДатаНач#", license.First().DateFrom.Value.ToString("dd MM yyyy").ToLower());
+                NOTICE = NOTICE.Replace("#ЛицДатаНач#", licenseDateFrom.ToString("dd MM yyyy").ToLower());
                 NOTICE = NOTICE.Replace("#ПериодМесяц#", new DateTime(year, month, 1).ToString("MMMM").ToLower());
                 NOTICE = NOTICE.Replace("#ПериодГод#", new DateTime(year, month, 1).ToString("yyyy"));
                 NOTICE = NOTICE.Replace("#Номер#", n.ID > -1 ? n.ID.ToString() : "");
@@ -191,7 +192,7 @@ namespace DeclarationChecker
                 LETTER = LETTER.Replace("#ПрАдресс#", license.First().SubjAddress);
                 LETTER = LETTER.Replace("#ПрИНН#", n.INN);
                 LETTER = LETTER.Replace("#ЛицНом#", n.License);
-                LETTER = LETTER.Replace("#ЛицДатаНач#", license.First().DateFrom.Value.ToString("dd MM yyyy").ToLower());
+                LETTER = LETTER.Replace("#ЛицДатаНач#", licenseDateFrom.ToString("dd MM yyyy").ToLower());
                 LETTER = LETTER.Replace("#ПериодМесяц#", new DateTime(year, month, 1).ToString("MMMM").ToLower());
                 LETTER = LETTER.Replace("#ПериодГод#", new DateTime(year, month, 1).ToString("yyyy"));
                 LETTER = LETTER.Replace("#Номер#", n.ID > -1 ? n.ID.ToString() : "");
@@ -244,15 +245,15 @@ namespace DeclarationChecker
                 n.ID = -1;
                 n.IsDone = false;
                 n.License = license.First().Number;
+                string LETTER = GetLetterTemplateNoData();
+                string NOTICE = GetNoticeTemplateNoData();
+                DateTime licenseDateFrom = license.First().DateFrom.Value;
 
                 using (DeclarationsDataContext db = new DeclarationsDataContext(DatabaseStd.DeclarationConnectionString()))
                 {
                     db.Notice.InsertOnSubmit(n);
                     db.SubmitChanges();
                 }
-
-                string LETTER = GetLetterTemplateNoData();
-                string NOTICE = GetNoticeTemplateNoData();
 
                 NOTICE = NOTICE.Replace("#ТЧисло#", n.Date.ToString("dd"));
                 NOTICE = NOTICE.Replace("#ТМесяц#", n.Date.ToString("MMMM").ToLower());
@@ -262,7 +263,7 @@ namespace DeclarationChecker
                 NOTICE = NOTICE.Replace("#ПрАдресс#", license.First().SubjAddress);
                 NOTICE = NOTICE.Replace("#ПрИНН#", n.INN);
                 NOTICE = NOTICE.Replace("#ЛицНом#", n.License);
-                NOTICE = NOTICE.Replace("#ЛицДатаНач#", license.First().DateFrom.Value.ToString("dd MM yyyy").ToLower());
+                NOTICE = NOTICE.Replace("#ЛицДатаНач#", licenseDateFrom.ToString("dd MM yyyy").ToLower());
                 NOTICE = NOTICE.Replace("#ПериодМесяц#", new DateTime(year, month, 1).ToString("MMMM").ToLower());
                 NOTICE = NOTICE.Replace("#ПериодГод#", new DateTime(year, month, 1).ToString("yyyy"));
                 NOTICE = NOTICE.Replace("#Номер#", n.ID > -1 ? n.ID.ToString() : "");
@@ -275,7 +276,7 @@ namespace DeclarationChecker
                 LETTER = LETTER.Replace("#ПрАдресс#", license.First().SubjAddress);
                 LETTER = LETTER.Replace("#ПрИНН#", n.INN);
                 LETTER = LETTER.Replace("#ЛицНом#", n.License);
-                LETTER = LETTER.Replace("#ЛицДатаНач#", license.First().DateFrom.Value.ToString("dd MM yyyy").ToLower());
+                LETTER = LETTER.Replace("#ЛицДатаНач#", licenseDateFrom.ToString("dd MM yyyy").ToLower());
                 LETTER = LETTER.Replace("#ПериодМесяц#", new DateTime(year, month, 1).ToString("MMMM").ToLower());
                 LETTER = LETTER.Replace("#ПериодГод#", new DateTime(year, month, 1).ToString("yyyy"));
                 LETTER = LETTER.Replace("#Номер#", n.ID > -1 ? n.ID.ToString() : "");
@@ -320,8 +321,8 @@ namespace DeclarationChecker
             string basePath = AppDomain.CurrentDomain.BaseDirectory;
 
             // Templates are read from the application folder in Encoding.Default, the system ANSI
-            // code page on .NET Framework. A missing file throws FileNotFoundException after the
-            // notice row was inserted.
+            // code page on .NET Framework. A missing file throws FileNotFoundException before the
+            // notice row is inserted.
             return File.ReadAllText(basePath + "\\let-pr-er.mdddl", Encoding.Default);
         }
         private static string GetLetterTemplateNoData()
@@ -346,7 +347,7 @@ namespace DeclarationChecker
         {
             string basePath = AppDomain.CurrentDomain.BaseDirectory;
 
-            return File.ReadAllText(basePath + "\\pr-er.mdddl", Encoding.Default);
+            return File.ReadAllText(basePath + "\\pr-den.mdddl", Encoding.Default);
         }
         private static string GetNoticeTemplateNoDecl()
         {
