@@ -17,6 +17,7 @@ namespace DeclarationChecker
             Reporter.Report.AddMessage("Исправление базы данных деклараций.");
             int it = 0;
             List<Declaration> dd;
+            bool result = true;
 
             using (var ad = new LicensesDataContext(DatabaseStd.AlcoholConnectionString()))
             {
@@ -45,6 +46,7 @@ namespace DeclarationChecker
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.ToString());
+                    result = false;
                 }
                 #endregion
 
@@ -110,14 +112,14 @@ namespace DeclarationChecker
                 }
                 catch (Exception ex)
                 {
-                    // An error in the duplicate pass is swallowed without a message, and CheckAll
-                    // still returns true.
-                    ex.ToString();
+                    // An error in either pass is shown and makes CheckAll return false.
+                    MessageBox.Show(ex.ToString());
+                    result = false;
                 }
                 #endregion
             }
 
-            return true;
+            return result;
         }
 
         /// <summary>
