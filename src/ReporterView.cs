@@ -230,11 +230,13 @@ namespace DeclarationChecker
             {
                 string content = reportContent.Text;
                 // Preview renders every page and so consumes the reader; it is recreated here for
-                // the same reason as in Print_Click.
+                // the same reason as in Print_Click, and again at the start of each print of the
+                // document, so that printing from the preview's toolbar prints the report again.
                 myReader = new StringReader(content);
 
                 PrintPreviewDialog printPreviewDialog1 = new PrintPreviewDialog();
                 printPreviewDialog1.Document = new PrintDocument();
+                printPreviewDialog1.Document.BeginPrint += (s, ev) => myReader = new StringReader(content);
                 printPreviewDialog1.Document.PrintPage += new PrintPageEventHandler(Document_PrintPage);
                 printPreviewDialog1.ShowDialog();
             }

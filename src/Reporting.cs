@@ -231,7 +231,7 @@ namespace DeclarationChecker
         }
 
         /// <summary>
-        /// Opens modally and returns only after the user closes the form.
+        /// Opens modally and returns only after the user closes the form, which is then disposed.
         /// </summary>
         public static void Show(string title, string message)
         {
@@ -239,7 +239,7 @@ namespace DeclarationChecker
             form._MessageLabel.Text = message;
             form.Text = title;
             form.ShowDialog();
-
+            form.Dispose();
         }
 
         private void MessageBoxApx_Load(object sender, EventArgs e)
