@@ -22,7 +22,7 @@ namespace DeclarationChecker
         private Worksheet _rules;
         private ProgressView _progressView = new ProgressView();
         // Number of appendix sheets found by PrepareBook; the title page's count is compared with it.
-        public static int ___pl;
+        public static int AppCount;
 
         public DeclarationLoader(Workbook book)
         {
@@ -311,7 +311,7 @@ namespace DeclarationChecker
                 else if (IsRules(worksheet))
                     _rules = worksheet;
             }
-            ___pl = _tables.Count;
+            AppCount = _tables.Count;
             var result = true;
 
             if (_title == null)

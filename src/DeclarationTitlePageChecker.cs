@@ -437,10 +437,10 @@ namespace DeclarationChecker
             int AppCountPage;
             if (Int32.TryParse(stAppCountPage, out AppCountPage))
             {
-                // The count entered on the page is compared with DeclarationLoader.___pl. The
+                // The count entered on the page is compared with DeclarationLoader.AppCount. The
                 // InvalidAppCountAsMessage setting decides whether a mismatch is only a message or
                 // an error.
-                if (AppCountPage != DeclarationLoader.___pl)
+                if (AppCountPage != DeclarationLoader.AppCount)
                 {
                     if (Properties.Settings.Default.InvalidAppCountAsMessage)
                     {
