@@ -566,7 +566,6 @@ namespace DeclarationChecker
                 // stay in the appendix.
                 if (this._progressView.IsClose) { return false; }
 
-                int row = rowNumber - DopTable.StartPosition + 1;
                 AppendixRow _ar = new AppendixRow();
                
 

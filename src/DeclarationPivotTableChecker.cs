@@ -1073,7 +1073,6 @@ namespace DeclarationChecker
 					// region, leaves the sheet untouched.
 					if (_progressView.IsClose) { return false; }
 
-					string eansale = row.EAN13;
 					string okdpsale = row.OKPD;
 
 					// Only rows with In equal to 0 count as sales. Every other row is skipped
@@ -1392,7 +1391,6 @@ namespace DeclarationChecker
 			OKPD_STAT _R52_25_10_003_stat = new OKPD_STAT();
 			OKPD_STAT _R52_25_10_111_001_stat = new OKPD_STAT();
 
-			string eansale;
 			string okdpsale;
 
 			foreach (var appendix in DataCollector.Collector.Appendix1)
@@ -1403,7 +1401,6 @@ namespace DeclarationChecker
 					// caller cannot tell the two apart from the result alone.
 					if (_progressView.IsClose) { return false; }
 
-					eansale = row.EAN13;
 					okdpsale = row.OKPD;
 
 					// Same filter as in WritePivotData. Both methods must select the same rows, or

@@ -223,7 +223,6 @@ namespace DeclarationChecker
                 Dictionary<int,Dictionary<string, object>> worksheetCash = _cash[worksheet.Name];
                 if (worksheetCash.ContainsKey(row))
                 {
-                    Dictionary<string, object> rowCash = worksheetCash[row];
                     return true;
                 }
                 else
