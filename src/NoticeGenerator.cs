@@ -22,7 +22,7 @@ namespace DeclarationChecker
         {
             // This type string is also the lookup key for duplicates, so changing it separates new
             // notices from the ones already stored.
-            string type = "с нарушением порядка заполнения";
+            string type = NoticeType.Error;
 
             // Existing notices of this type for the period; an empty list means a new one may be
             // created.
@@ -142,7 +142,7 @@ namespace DeclarationChecker
         {
             // This type string is also the lookup key for duplicates, so changing it separates new
             // notices from the ones already stored.
-            string type = "не представлена";
+            string type = NoticeType.NoDeclaration;
             List<Notice> notice = GetNotice(inn, month, year, type);
             List<License> license = GetLicenseByINN(inn, month, year);
 
@@ -226,7 +226,7 @@ namespace DeclarationChecker
         {
             // This type string is also the lookup key for duplicates, so changing it separates new
             // notices from the ones already stored.
-            string type = "отсутствует электронный носитель";
+            string type = NoticeType.NoData;
             List<Notice> notice = GetNotice(inn, month, year, type);
             List<License> license = GetLicenseByINN(inn, month, year);
 
